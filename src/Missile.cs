@@ -1,0 +1,49 @@
+using System.Windows.Forms;
+using System.Drawing;
+using System.Security.Permissions;
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+
+internal class Missile : SpriteBase
+{
+    /// <summary>
+    /// Fixed step: Update adds 10 to X every frame and ignores velocity.
+    /// </summary>
+    private int count = 10;
+    private Image img = Image.FromFile(@"../../img/chiliPepper.png");
+    private static int directions;
+    public static int GetSharedSpeed()
+    {
+        return directions;
+    }
+    public static void SetSharedSpeed(int value)
+    {
+        directions = value;
+    }
+    public Missile(Point pos, Point vel, Size s) :
+            base(pos, vel, s)
+    {
+        // Shared static, so each new missile resets it to 3 for all.
+        SetSharedSpeed(3);
+    }
+    public override void Draw()
+    {
+        Game.BackBuffer.Graphics.DrawImage(img, new Rectangle(position.X, position.Y, size.Width, size.Height));
+    }
+    public override void Update()
+    {
+        position.X += count;
+    }
+    public bool IsExpired()
+    {
+        if (position.X > GameWorld.GetWorldWidth())
+        {
+            // The image is disposed on the first true result. The caller must then drop the
+            // missile, since drawing a disposed image throws.
+            img.Dispose();
+            return true;
+        }
+
+        return false;
+    }
+}

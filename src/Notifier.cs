@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+using System.Security.Permissions;
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+
+public static class Notifier
+{
+    public static void NotifyLogged(string text)
+    {
+        // AppendAllText adds no line break, so the file copy gets one; WriteLine adds its own.
+        Dispatch(text + Environment.NewLine,
+                new Action<string>(Logger.AppendToFile));
+        Dispatch(text,
+                new Action<string>(Logger.WriteLine));
+    }
+    public static void Dispatch(string text, Action<string> action)
+    {
+        action(text);
+    }
+}

@@ -22,8 +22,7 @@ internal sealed class Target : SpriteBase
         count = value;
     }
     /// <summary>
-    /// Hit points are not restored on respawn. After reaching zero, every further hit also returns
-    /// true and logs again.
+    /// Returns true when the hit fells the knight; it logs and respawns with its 15 hit points.
     /// </summary>
     public bool TakeHit(int health)
     {
@@ -54,5 +53,6 @@ internal sealed class Target : SpriteBase
         // and Y in 0 to height-1.
         position.X = SpriteBase.random.Next(GameWorld.GetWorldWidth(), (GameWorld.GetWorldWidth() + 70));
         position.Y = SpriteBase.random.Next(0, GameWorld.GetWorldHeight());
+        SetHitPoints(15);
     }
 }

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+internal sealed class BitmapLoaderButton : Button
+{
+    public BitmapLoaderButton()
+    {
+    }
+}

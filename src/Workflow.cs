@@ -16,7 +16,7 @@ internal sealed class Game : GameController
     public static Cloud Cloud;
     public Game() { }
     public static Timer FrameTimer = new Timer() { Interval = 35 };
-    public static int Wave = 1; // value for GAME OVER Message
+    public static int Wave = 1; // level shown in the HUD
     public static int Score = 0;
     public static int Speed = 1;
     public static List<Missile> Missiles = new List<Missile>();
@@ -36,7 +36,7 @@ internal sealed class Game : GameController
     {
         // Stop first so no later tick clears the screen and draws over the message.
         FrameTimer.Stop();
-        string text = "GAME OVER\n" + string.Format("Points = {0}", Wave) + string.Format("\nYour Health = {0}", Player.GetDistance());
+        string text = "GAME OVER\n" + string.Format("Points = {0}", Player.GetDistance()) + string.Format("\nYour Health = {0}", Player.GetHealth());
         BackBuffer.Graphics.DrawString(text, new Font(FontFamily.GenericSansSerif, 30f, FontStyle.Bold), Brushes.Yellow, (float)(GameWorld.GetWorldWidth() / 2 - 145), (float)(GameWorld.GetWorldHeight() / 2 - 80));
         BackBuffer.Render();
 

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -99,5 +100,18 @@ public class GameRulesTests
         GameController.OnEnemyHit(shot);
         Assert.Equal(0, Game.Player.GetHealth());
         Assert.False(Game.FrameTimer.Enabled);
+        // The screen shows the player's health: with only the health changed, it changes too.
+        Bitmap frame = new Bitmap(800, 600);
+        Game.BackBuffer = BufferedGraphicsManager.Current.Allocate(Graphics.FromImage(frame), new Rectangle(0, 0, 800, 600));
+        Game.BackBuffer.Graphics.Clear(Color.Black);
+        Game.ShowGameOver();
+        MemoryStream atZero = new MemoryStream();
+        frame.Save(atZero, ImageFormat.Png);
+        Game.Player.Damage(10);
+        Game.BackBuffer.Graphics.Clear(Color.Black);
+        Game.ShowGameOver();
+        MemoryStream belowZero = new MemoryStream();
+        frame.Save(belowZero, ImageFormat.Png);
+        Assert.NotEqual(atZero.ToArray(), belowZero.ToArray());
     }
 }

@@ -1,8 +1,4 @@
-using System.Windows.Forms;
 using System.Drawing;
-using System.Security.Permissions;
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
 
 internal sealed class Cloud : SpriteBase
 {

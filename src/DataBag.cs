@@ -1,8 +1,4 @@
 using System.Collections.Generic;
-using System.Windows.Forms;
-using System.Security.Permissions;
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
 
 /// <summary>
 /// Plain holder. Getters return the stored list, array or object itself, and the constructor sets

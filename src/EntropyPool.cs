@@ -1,9 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
-using System.Security.Permissions;
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
 
 /// <summary>
 /// Plain holder with no logic. A getter returns exactly what its setter stored, so arrays and lists

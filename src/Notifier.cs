@@ -1,8 +1,4 @@
 using System;
-using System.Windows.Forms;
-using System.Security.Permissions;
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
 
 public static class Notifier
 {

@@ -1,10 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Security.Permissions;
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
 using System.Threading;
 
 internal sealed class Player : SpriteBase

@@ -1,9 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
-using System.Security.Permissions;
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
 
 /// <summary>
 /// Plain holder. No member reads or changes another, and getters hand back the stored array, list

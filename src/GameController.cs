@@ -50,7 +50,7 @@ internal class GameController
             {
                 if (missile.CollidesWith(shot))
                 {
-                    Game.Player.Advance();
+                    Game.Player.AddPoints();
                     shot.Respawn();
                     Game.Missiles[i] = null;
                     break;

@@ -6,9 +6,9 @@ using System.Threading;
 internal sealed class Player : SpriteBase
 {
     private static UpdateHandler delegateField;
-    private int x;
+    private int points;
     private Image img = Image.FromFile(@"../../img/Pepper666.png");
-    private int count = 100;
+    private int health = 100;
     public Player(Point pos, Point vel, Size s) :
             base(pos, vel, s)
     {
@@ -44,33 +44,33 @@ internal sealed class Player : SpriteBase
     }
     public int GetHealth()
     {
-        return count;
+        return health;
     }
-    public int GetDistance()
+    public int GetPoints()
     {
-        return x;
+        return points;
     }
     /// <summary>
     /// There is no lower bound, so health can drop below zero.
     /// </summary>
-    public void Damage(int health)
+    public void Damage(int amount)
     {
-        count -= health;
+        health -= amount;
     }
     /// <summary>
     /// Adds only while below 100, then caps. 95 plus 20 gives 115, clamped to 100.
     /// </summary>
-    public void Heal(int increaies)
+    public void Heal(int amount)
     {
         if (this.GetHealth() < 100)
-            count = (count + increaies);
+            health = (health + amount);
 
         if (GetHealth() >= 100)
-            count = 100;
+            health = 100;
     }
-    public void Advance()
+    public void AddPoints()
     {
-        x = (x + 10);
+        points = (points + 10);
     }
     public override void Draw()
     {

@@ -33,7 +33,7 @@ internal sealed class Game : GameController
     {
         // Stop first so no later tick clears the screen and draws over the message.
         FrameTimer.Stop();
-        string text = "GAME OVER\n" + string.Format("Points = {0}", Player.GetDistance()) + string.Format("\nYour Health = {0}", Player.GetHealth());
+        string text = "GAME OVER\n" + string.Format("Points = {0}", Player.GetPoints()) + string.Format("\nYour Health = {0}", Player.GetHealth());
         BackBuffer.Graphics.DrawString(text, new Font(FontFamily.GenericSansSerif, 30f, FontStyle.Bold), Brushes.Yellow, (float)(GameWorld.GetWorldWidth() / 2 - 145), (float)(GameWorld.GetWorldHeight() / 2 - 80));
         BackBuffer.Render();
 
@@ -64,7 +64,7 @@ internal sealed class Game : GameController
         BackBuffer.Graphics.Clear(Color.Black);
         GameWorld.DrawAll();
         BackBuffer.Graphics.DrawString("Your Health = " + Player.GetHealth().ToString(), SystemFonts.DefaultFont, Brushes.White, 20, 40);
-        BackBuffer.Graphics.DrawString("Your Points = " + Player.GetDistance().ToString(), SystemFonts.DefaultFont, Brushes.White, 100, 40);
+        BackBuffer.Graphics.DrawString("Your Points = " + Player.GetPoints().ToString(), SystemFonts.DefaultFont, Brushes.White, 100, 40);
         BackBuffer.Graphics.DrawString("Last Added Pepper = " + Shots.Count.ToString(), SystemFonts.DefaultFont, Brushes.White, 160, 40);
         BackBuffer.Graphics.DrawString("level for apple =" + Wave.ToString(), SystemFonts.DefaultFont, Brushes.White, 300, 40);
         BackBuffer.Render();

@@ -37,7 +37,7 @@ public class GameRulesTests
         TestGame.Press(Keys.Space);
         EnemySprite shot = TestGame.OnlyShot(new Rectangle(45, 400, 10, 10), new Point(0, 0));
         Game.UpdateFrame();
-        Assert.Equal(10, Game.Player.GetDistance());
+        Assert.Equal(10, Game.Player.GetPoints());
         Assert.Equal(GameWorld.GetWorldWidth(), shot.GetRect().X);
         Assert.Null(Game.Missiles[0]);
     }

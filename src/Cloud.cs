@@ -2,14 +2,14 @@ using System.Drawing;
 
 internal sealed class Cloud : SpriteBase
 {
-    private Image Troshka = Image.FromFile(@"../../img/troshka.png");
+    private Image img = Image.FromFile(@"../../img/troshka.png");
     public Cloud(Point pos, Point vel, Size s) :
             base(pos, vel, s)
     {
     }
     public override void Draw()
     {
-        Game.BackBuffer.Graphics.DrawImage(Troshka, new Rectangle(position.X, position.Y, size.Width, size.Height));
+        Game.BackBuffer.Graphics.DrawImage(img, new Rectangle(position.X, position.Y, size.Width, size.Height));
     }
     public override void Update()
     {

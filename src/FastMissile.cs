@@ -3,7 +3,7 @@ using System.Drawing;
 internal sealed class FastMissile : Missile
 {
     private int speed = 15;
-    private static int Delay;
+    private static int sharedLevel;
     private Image img = Image.FromFile(@"../../img/rarimeniga.png");
     /// <summary>
     /// The base constructor runs first and sets the Missile shared value to 3, then this sets its
@@ -16,11 +16,11 @@ internal sealed class FastMissile : Missile
     }
     public static int GetSharedLevel()
     {
-        return Delay;
+        return sharedLevel;
     }
     public static void SetSharedLevel(int value)
     {
-        Delay = value;
+        sharedLevel = value;
     }
     /// <summary>
     /// Drawn twice, 3 px below and 3 px above the position, so the two copies sit 6 px apart.

@@ -5,16 +5,16 @@ internal class Missile : SpriteBase
     /// <summary>
     /// Fixed step: Update adds 10 to X every frame and ignores velocity.
     /// </summary>
-    private int count = 10;
+    private int step = 10;
     private Image img = Image.FromFile(@"../../img/chiliPepper.png");
-    private static int directions;
+    private static int sharedSpeed;
     public static int GetSharedSpeed()
     {
-        return directions;
+        return sharedSpeed;
     }
     public static void SetSharedSpeed(int value)
     {
-        directions = value;
+        sharedSpeed = value;
     }
     public Missile(Point pos, Point vel, Size s) :
             base(pos, vel, s)
@@ -28,7 +28,7 @@ internal class Missile : SpriteBase
     }
     public override void Update()
     {
-        position.X += count;
+        position.X += step;
     }
     public bool IsExpired()
     {

@@ -2,7 +2,7 @@ using System.Drawing;
 
 internal sealed class Target : SpriteBase
 {
-    private int count;
+    private int hitPoints;
     private Image img = Image.FromFile(@"../../img/knight-.png");
     public Target(Point pos, Point vel, Size s) :
             base(pos, vel, s)
@@ -11,18 +11,18 @@ internal sealed class Target : SpriteBase
     }
     public int GetHitPoints()
     {
-        return count;
+        return hitPoints;
     }
     public void SetHitPoints(int value)
     {
-        count = value;
+        hitPoints = value;
     }
     /// <summary>
     /// Returns true when the hit fells the knight; it logs and respawns with its 15 hit points.
     /// </summary>
-    public bool TakeHit(int health)
+    public bool TakeHit(int damage)
     {
-        SetHitPoints(GetHitPoints() - health);
+        SetHitPoints(GetHitPoints() - damage);
         if (GetHitPoints() <= 0)
         {
             Notifier.NotifyLogged(Game.FrameTimestamp + "     GAME OVER, YOUR HEALTH IS 0");

@@ -6,25 +6,25 @@ using System.Collections.Generic;
 /// </summary>
 public sealed class DataBag
 {
-    private List<string> actions;
+    private List<string> names;
     /// <summary>
     /// Static, so the flags byte, separator and character list are shared by all instances.
     /// </summary>
-    private static byte key;
-    private string[] ReportsLogRegister;
-    private object cleaner;
-    private string[] ReportsLogRegister1;
-    private static char action_char;
+    private static byte flags;
+    private string[] titles;
+    private object payload;
+    private string[] paths;
+    private static char separator;
     private static List<char> characters;
-    private string[] ReportsLogRegister11;
-    private long delegateStr;
-    private List<string> adopting;
+    private string[] words;
+    private long timestamp;
+    private List<string> notes;
     public DataBag()
     {
     }
     public List<string> GetNames()
     {
-        return actions;
+        return names;
     }
     /// <summary>
     /// The class is sealed, so protected setters are callable only from inside it, and none is
@@ -32,50 +32,50 @@ public sealed class DataBag
     /// </summary>
     protected void SetNames(List<string> value)
     {
-        actions = value;
+        names = value;
     }
     public static byte GetFlags()
     {
-        return key;
+        return flags;
     }
     public static void SetFlags(byte value)
     {
-        key = value;
+        flags = value;
     }
     public string[] GetTitles()
     {
-        return ReportsLogRegister;
+        return titles;
     }
     protected void SetTitles(string[] value)
     {
-        ReportsLogRegister = value;
+        titles = value;
     }
     /// <summary>
     /// Stored as object; callers cast back to the type they put in.
     /// </summary>
     public object GetPayload()
     {
-        return cleaner;
+        return payload;
     }
     public void SetPayload(object value)
     {
-        cleaner = value;
+        payload = value;
     }
     public string[] GetPaths()
     {
-        return ReportsLogRegister1;
+        return paths;
     }
     protected void SetPaths(string[] value)
     {
-        ReportsLogRegister1 = value;
+        paths = value;
     }
     public static char GetSeparator()
     {
-        return action_char;
+        return separator;
     }
     public static void SetSeparator(char value)
     {
-        action_char = value;
+        separator = value;
     }
     public static List<char> GetCharacters()
     {
@@ -87,26 +87,26 @@ public sealed class DataBag
     }
     public string[] GetWords()
     {
-        return ReportsLogRegister11;
+        return words;
     }
     protected void SetWords(string[] value)
     {
-        ReportsLogRegister11 = value;
+        words = value;
     }
     public long GetTimestamp()
     {
-        return delegateStr;
+        return timestamp;
     }
     public void SetTimestamp(long value)
     {
-        delegateStr = value;
+        timestamp = value;
     }
     public List<string> GetNotes()
     {
-        return adopting;
+        return notes;
     }
     protected void SetNotes(List<string> value)
     {
-        adopting = value;
+        notes = value;
     }
 }

@@ -3,7 +3,7 @@ using System.Drawing;
 
 internal class GameController
 {
-    public static int currentValue;
+    public static int shotSize;
     // The knight, 15 hit points; a missile takes 5.
     public static Target Target = new Target(new Point(800, 300), new Point(10, 0), new Size(50, 50));
     public static void OnKeyDown(object sender, KeyEventArgs e)
@@ -22,7 +22,7 @@ internal class GameController
     /// <summary>
     /// The player touched the cloud, the first-aid kit.
     /// </summary>
-    public static void ResetPlayerState()
+    public static void OnCloudHit()
     {
         Game.Player.Heal(20);
         Game.Cloud.Respawn();

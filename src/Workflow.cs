@@ -34,7 +34,7 @@ internal sealed class Game : GameController
         // Stop first so no later tick clears the screen and draws over the message.
         FrameTimer.Stop();
         string text = "GAME OVER\n" + string.Format("Points = {0}", Player.GetPoints()) + string.Format("\nYour Health = {0}", Player.GetHealth());
-        BackBuffer.Graphics.DrawString(text, new Font(FontFamily.GenericSansSerif, 30f, FontStyle.Bold), Brushes.Yellow, (float)(GameWorld.GetWorldWidth() / 2 - 145), (float)(GameWorld.GetWorldHeight() / 2 - 80));
+        BackBuffer.Graphics.DrawString(text, new Font(FontFamily.GenericSansSerif, 30f, FontStyle.Bold), Brushes.Yellow, GameWorld.GetWorldWidth() / 2 - 145, GameWorld.GetWorldHeight() / 2 - 80);
         BackBuffer.Render();
 
     }
@@ -98,16 +98,16 @@ internal sealed class Game : GameController
 
         if (Player.CollidesWith(Cloud))
         {
-            GameController.ResetPlayerState();
+            GameController.OnCloudHit();
         }
         // Nothing called inside this foreach may add to or remove from Shots, or the enumerator
         // throws.
-        foreach (EnemySprite lap in Shots)
+        foreach (EnemySprite shot in Shots)
         {
-            if (lap != null) lap.Update();
-            if (Player.CollidesWith(lap))
+            if (shot != null) shot.Update();
+            if (Player.CollidesWith(shot))
             {
-                GameController.OnEnemyHit(lap);
+                GameController.OnEnemyHit(shot);
             }
         }
 
@@ -118,8 +118,8 @@ internal sealed class Game : GameController
     {
         // Next(5, 50) yields 5 to 49. With 23 the call gets 23, 800, -4, 23, since integer
         // division truncates.
-        GameController.currentValue = GameWorld.random.Next(5, 50);
-        Shots.Add(GameWorld.Spawn<EnemySprite>(GameController.currentValue, 800, -GameController.currentValue / 5, GameController.currentValue));
+        GameController.shotSize = GameWorld.random.Next(5, 50);
+        Shots.Add(GameWorld.Spawn<EnemySprite>(GameController.shotSize, 800, -GameController.shotSize / 5, GameController.shotSize));
     }
     // initialize some objects with array
     public static void InitializeSprites()

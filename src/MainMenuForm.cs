@@ -9,12 +9,12 @@ public sealed class MainMenuForm : Form
     private System.ComponentModel.IContainer components;
     private ContextMenuStrip contextMenuStrip1;
     private MenuStrip menuStrip1;
-    private ToolStripMenuItem startGameToolStripMenuItem;
+    private ToolStripMenuItem optionToolStripMenuItem;
     private ToolStripMenuItem newGameToolStripMenuItem;
-    private ToolStripMenuItem loadGameToolStripMenuItem;
+    private ToolStripMenuItem speedModesToolStripMenuItem;
     private ToolStripMenuItem exitToolStripMenuItem;
     private Button startGametoolstripbtn;
-    private Button newGametoolstripbtn;
+    private Button speedModestoolstripbtn;
     private Button exittoolstripbtn;
     private Label label1;
     private Label label2;
@@ -35,7 +35,7 @@ public sealed class MainMenuForm : Form
     {
         Application.Exit();
     }
-    private void startGameToolStripMenuItemClick(object sender, EventArgs e)
+    private void newGameToolStripMenuItem_Click(object sender, EventArgs e)
     {
         this.Hide();
         LauncherForm form = new LauncherForm();
@@ -45,7 +45,7 @@ public sealed class MainMenuForm : Form
         Game.DrawHud();
         form.Show();
     }
-    private void newGameToolStripMenuItem_Click(object sender, EventArgs e)
+    private void startGametoolstripbtn_Click(object sender, EventArgs e)
     {
         this.Hide();
         LauncherForm form = new LauncherForm();
@@ -56,17 +56,15 @@ public sealed class MainMenuForm : Form
     private void label1_Click(object sender, EventArgs e)
     {
     }
-    private void loadGametoolstripbtn_Click(object sender, EventArgs e)
+    private void speedModestoolstripbtn_Click(object sender, EventArgs e)
     {
         this.Hide();
-        MainMenuForm2 form1Game = new MainMenuForm2();
-        form1Game.Show();
+        new MainMenuForm2().Show();
     }
-    private void loadGameToolStripMenuItem_Click(object sender, EventArgs e)
+    private void speedModesToolStripMenuItem_Click(object sender, EventArgs e)
     {
         this.Hide();
-        MainMenuForm2 form1Game = new MainMenuForm2();
-        form1Game.Show();
+        new MainMenuForm2().Show();
     }
     private void exittoolstripbtn_Click(object sender, EventArgs e)
     {
@@ -111,12 +109,12 @@ public sealed class MainMenuForm : Form
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainMenuForm));
         contextMenuStrip1 = new ContextMenuStrip(components);
         menuStrip1 = new MenuStrip();
-        startGameToolStripMenuItem = new ToolStripMenuItem();
+        optionToolStripMenuItem = new ToolStripMenuItem();
         newGameToolStripMenuItem = new ToolStripMenuItem();
-        loadGameToolStripMenuItem = new ToolStripMenuItem();
+        speedModesToolStripMenuItem = new ToolStripMenuItem();
         exitToolStripMenuItem = new ToolStripMenuItem();
         startGametoolstripbtn = new Button();
-        newGametoolstripbtn = new Button();
+        speedModestoolstripbtn = new Button();
         exittoolstripbtn = new Button();
         label1 = new Label();
         label2 = new Label();
@@ -132,33 +130,33 @@ public sealed class MainMenuForm : Form
         // 
         // menuStrip1
         // 
-        menuStrip1.Items.AddRange(new ToolStripItem[] { startGameToolStripMenuItem });
+        menuStrip1.Items.AddRange(new ToolStripItem[] { optionToolStripMenuItem });
         menuStrip1.Location = new Point(0, 0);
         menuStrip1.Name = "menuStrip1";
         menuStrip1.Size = new Size(784, 24);
         menuStrip1.TabIndex = 2;
         menuStrip1.Text = "menuStrip1";
         // 
-        // startGameToolStripMenuItem
+        // optionToolStripMenuItem
         // 
-        startGameToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { newGameToolStripMenuItem, loadGameToolStripMenuItem, exitToolStripMenuItem });
-        startGameToolStripMenuItem.Name = "startGameToolStripMenuItem";
-        startGameToolStripMenuItem.Size = new Size(53, 20);
-        startGameToolStripMenuItem.Text = "Option";
+        optionToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { newGameToolStripMenuItem, speedModesToolStripMenuItem, exitToolStripMenuItem });
+        optionToolStripMenuItem.Name = "optionToolStripMenuItem";
+        optionToolStripMenuItem.Size = new Size(53, 20);
+        optionToolStripMenuItem.Text = "Option";
         // 
         // newGameToolStripMenuItem
         // 
         newGameToolStripMenuItem.Name = "newGameToolStripMenuItem";
         newGameToolStripMenuItem.Size = new Size(141, 22);
         newGameToolStripMenuItem.Text = "New Game";
-        newGameToolStripMenuItem.Click += new EventHandler(startGameToolStripMenuItemClick);
+        newGameToolStripMenuItem.Click += new EventHandler(newGameToolStripMenuItem_Click);
         // 
-        // loadGameToolStripMenuItem
+        // speedModesToolStripMenuItem
         // 
-        loadGameToolStripMenuItem.Name = "loadGameToolStripMenuItem";
-        loadGameToolStripMenuItem.Size = new Size(141, 22);
-        loadGameToolStripMenuItem.Text = "Speed modes";
-        loadGameToolStripMenuItem.Click += new EventHandler(loadGameToolStripMenuItem_Click);
+        speedModesToolStripMenuItem.Name = "speedModesToolStripMenuItem";
+        speedModesToolStripMenuItem.Size = new Size(141, 22);
+        speedModesToolStripMenuItem.Text = "Speed modes";
+        speedModesToolStripMenuItem.Click += new EventHandler(speedModesToolStripMenuItem_Click);
         // 
         // exitToolStripMenuItem
         // 
@@ -176,18 +174,18 @@ public sealed class MainMenuForm : Form
         startGametoolstripbtn.TabIndex = 3;
         startGametoolstripbtn.Text = "New Game";
         startGametoolstripbtn.UseVisualStyleBackColor = false;
-        startGametoolstripbtn.Click += new EventHandler(newGameToolStripMenuItem_Click);
+        startGametoolstripbtn.Click += new EventHandler(startGametoolstripbtn_Click);
         // 
-        // newGametoolstripbtn
+        // speedModestoolstripbtn
         // 
-        newGametoolstripbtn.BackColor = Color.White;
-        newGametoolstripbtn.Location = new Point(304, 219);
-        newGametoolstripbtn.Name = "newGametoolstripbtn";
-        newGametoolstripbtn.Size = new Size(162, 47);
-        newGametoolstripbtn.TabIndex = 3;
-        newGametoolstripbtn.Text = "Speed modes";
-        newGametoolstripbtn.UseVisualStyleBackColor = false;
-        newGametoolstripbtn.Click += new EventHandler(loadGametoolstripbtn_Click);
+        speedModestoolstripbtn.BackColor = Color.White;
+        speedModestoolstripbtn.Location = new Point(304, 219);
+        speedModestoolstripbtn.Name = "speedModestoolstripbtn";
+        speedModestoolstripbtn.Size = new Size(162, 47);
+        speedModestoolstripbtn.TabIndex = 3;
+        speedModestoolstripbtn.Text = "Speed modes";
+        speedModestoolstripbtn.UseVisualStyleBackColor = false;
+        speedModestoolstripbtn.Click += new EventHandler(speedModestoolstripbtn_Click);
         // 
         // exittoolstripbtn
         // 
@@ -258,7 +256,7 @@ public sealed class MainMenuForm : Form
         Controls.Add(musicstop);
         Controls.Add(label2);
         Controls.Add(exittoolstripbtn);
-        Controls.Add(newGametoolstripbtn);
+        Controls.Add(speedModestoolstripbtn);
         Controls.Add(startGametoolstripbtn);
         Controls.Add(label1);
         Controls.Add(menuStrip1);
